@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ControllerScene {
+	public string label ;
+	public string controlScene ;
+}

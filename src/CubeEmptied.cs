@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+
+public class CubeEmptied : MonoBehaviour {
+
+	public int NumberToExit;
+	public int NumberFallen;
+	public bool MessageBool;
+	public string PlayerPrefsName;
+
+	public IEnumerator OnTriggerExit(){
+		NumberFallen++;
+		// One exit early: NumberToExit 10 completes on the ninth exit.
+		if (NumberFallen >= NumberToExit - 1) {
+			MessageBool = true;
+			PlayerPrefs.SetInt(PlayerPrefsName, 1);
+			yield return new WaitForSeconds(8);
+			Application.LoadLevel("Menu");
+		}
+	}
+}

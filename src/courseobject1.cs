@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class courseobject1 : MonoBehaviour
+{
+		public GameObject replacement ;
+
+
+
+		/// <summary>
+		/// On player contact, score is added and sounds are silenced at once. After 5 seconds the
+		/// object is replaced.
+		/// </summary>
+		public IEnumerator OnTriggerEnter (Collider collision)
+		{
+		if (collision.tag == "Player") {
+			
+						Scorer scoreManager = GameObject.Find ("bar").GetComponent ("Scorer") as Scorer;
+
+						StartCoroutine (scoreManager.AddScore ());
+
+
+			KillAudioSender audiokiller = GameObject.Find ("KillAudioSender").GetComponent ("KillAudioSender") as KillAudioSender;
+			StartCoroutine (audiokiller.killaudio ());
+						yield return new WaitForSeconds (5);
+						Destroy (this.gameObject);
+			GameObject clone = null;
+
+			// Destroy only takes effect at frame end, so transform still gives this object's pose
+			// here.
+			clone = GameObject.Instantiate (replacement, transform.position, transform.rotation) as GameObject;
+		}
+	}
+}
