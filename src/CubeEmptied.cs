@@ -10,8 +10,7 @@ public class CubeEmptied : MonoBehaviour {
 
 	public IEnumerator OnTriggerExit(){
 		NumberFallen++;
-		// One exit early: NumberToExit 10 completes on the ninth exit.
-		if (NumberFallen >= NumberToExit - 1) {
+		if (NumberFallen >= NumberToExit) {
 			MessageBool = true;
 			PlayerPrefs.SetInt(PlayerPrefsName, 1);
 			yield return new WaitForSeconds(8);

@@ -101,7 +101,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 
 			if (LeftBool == ToggleBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-				rightArrow.GetComponent<Renderer>().material = PressedArrowTex;
+				leftArrow.GetComponent<Renderer>().material = PressedArrowTex;
 						// Turning also drives forward; the steering angle moves 1 degree per step
 						// toward 70.
 						speed = speed + 0.02f;
@@ -118,7 +118,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 		}
 			if (RightBool == ToggleBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-				leftArrow.GetComponent<Renderer>().material = PressedArrowTex;
+				rightArrow.GetComponent<Renderer>().material = PressedArrowTex;
 				speed = speed + 0.02f;
 			exhaust.emit = true;
 						FrontLeftParticles.enableEmission = true;

@@ -65,42 +65,42 @@ public class collapseaudio : MonoBehaviour
 			else if (swat3 == a && swat4 == false) {
 					swat4 = true;
 
-					collapseaudio3.GetComponent <AudioSource> ().enabled = true;
+					collapseaudio4.GetComponent <AudioSource> ().enabled = true;
 					yield return new WaitForSeconds (7);
-					collapseaudio3.GetComponent <AudioSource> ().enabled = false;
+					collapseaudio4.GetComponent <AudioSource> ().enabled = false;
 					swat4 = false;
 				}
 
 			else if (swat4 == a && swat5 == false)
 			{
 					swat5 = true;	
-					collapseaudio4.GetComponent <AudioSource> ().enabled = true;
+					collapseaudio5.GetComponent <AudioSource> ().enabled = true;
 					yield return new WaitForSeconds (7);
-					collapseaudio4.GetComponent <AudioSource> ().enabled = false;
+					collapseaudio5.GetComponent <AudioSource> ().enabled = false;
 					swat5 = false;
 			}
 			else if (swat5 == a && swat6 == false)
 			{
 					swat6 = true;
-					collapseaudio5.GetComponent <AudioSource> ().enabled = true;
+					collapseaudio6.GetComponent <AudioSource> ().enabled = true;
 					yield return new WaitForSeconds (7);
-					collapseaudio5.GetComponent <AudioSource> ().enabled = false;
+					collapseaudio6.GetComponent <AudioSource> ().enabled = false;
 					swat6 = false;
 			}
 			else if (swat6 == a && swat7 == false)
 			{
 				swat7 = true;
-				collapseaudio6.GetComponent <AudioSource> ().enabled = true;
+				collapseaudio7.GetComponent <AudioSource> ().enabled = true;
 				yield return new WaitForSeconds (7);
-				collapseaudio6.GetComponent <AudioSource> ().enabled = false;
+				collapseaudio7.GetComponent <AudioSource> ().enabled = false;
 				swat7 = false;
 			}
 			else if (swat7 == a)
 			{
 				swat8 = true;
-				collapseaudio7.GetComponent <AudioSource> ().enabled = true;
+				collapseaudio8.GetComponent <AudioSource> ().enabled = true;
 				yield return new WaitForSeconds (7);
-				collapseaudio7.GetComponent <AudioSource> ().enabled = false;
+				collapseaudio8.GetComponent <AudioSource> ().enabled = false;
 				swat8 = false;
 			}
 			else if (swat8 == a)
