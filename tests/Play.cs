@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 // The engine stand-in keeps one scene, so the tests run one at a time.
@@ -8,6 +9,11 @@ using UnityEngine;
 static class Play {
 	public static T Part<T>(string name) where T : Component, new() {
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	// A script of a type given at run time, its fields set as the scene's inspector would.
+	public static dynamic Part(Type script, string name) {
+		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(new GameObject(name), null);
 	}
 
 	// Releases the mouse over the middle of a GUI rect (GUI y runs down, the mouse's y up).

@@ -101,7 +101,7 @@ namespace UnityEngine {
 			if (obj == null) return;
 			obj.destroyed = true;
 			var gameObject = obj as GameObject;
-			if (gameObject == null) {
+			if ((object)gameObject == null) {
 				var component = (Component)obj;
 				component.gameObject.components.Remove(component);
 				return;
