@@ -100,8 +100,7 @@ namespace UnityEngine {
 		static void Kill(Object obj) {
 			if (obj == null) return;
 			obj.destroyed = true;
-			var gameObject = obj as GameObject;
-			if ((object)gameObject == null) {
+			if (!(obj is GameObject gameObject)) {
 				var component = (Component)obj;
 				component.gameObject.components.Remove(component);
 				return;
