@@ -67,18 +67,19 @@ public class RedDiggerGUI1 : MonoBehaviour {
 		offset_x = Time.time * scrollSpeed_x;
 
 		tyreaudio.GetComponent<AudioSource>().pitch = tension ;//rpm in back tyre
-		if (Tractor.transform.rotation.x>20){
+		// Angles read 0..360: a tilt past 20 degrees is held at 20, one the other way (over 180) is left.
+		if (Tractor.transform.eulerAngles.x>20 && Tractor.transform.eulerAngles.x<180){
 			int x = 20;
-			Quaternion rot=(Tractor.transform.rotation);
+			Vector3 rot=(Tractor.transform.eulerAngles);
 			rot.x=x;
-			(Tractor.transform.rotation)=rot;
+			(Tractor.transform.eulerAngles)=rot;
 		}
 		
-		if (Tractor.transform.rotation.z>20){
+		if (Tractor.transform.eulerAngles.z>20 && Tractor.transform.eulerAngles.z<180){
 			int z = 20;
-			Quaternion rot=(Tractor.transform.rotation);
+			Vector3 rot=(Tractor.transform.eulerAngles);
 			rot.z=z;
-			(Tractor.transform.rotation)=rot;
+			(Tractor.transform.eulerAngles)=rot;
 		}		
 		
 		if (!touchpad){	

@@ -4,13 +4,13 @@ public class RestrictRotation : MonoBehaviour {
 
 	void Update () {
 		int y = 90;//used for when camera swings during travel motion, ensures constant view of machine
-		// These raw quaternion components are reset every frame, and x and w are kept.
-		Quaternion rot=transform.rotation;
+		// The yaw is held at 90 degrees and the roll at 0 every frame; the pitch is kept.
+		Vector3 rot=transform.eulerAngles;
 		rot.y=y;
-		transform.rotation=rot;
+		transform.eulerAngles=rot;
 		int z = 0;
-		Quaternion rot2=transform.rotation;
+		Vector3 rot2=transform.eulerAngles;
 		rot2.z=z;
-		transform.rotation=rot2;
+		transform.eulerAngles=rot2;
 	}
 }

@@ -30,8 +30,7 @@ public class RockCollection : MonoBehaviour {
 		if (latchedon == true) {
 			rock.GetComponent<Rigidbody>().useGravity=false;
 			rock.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
-			// This replaces the FreezePosition value set above, so only rotation stays frozen.
-			rock.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
+			rock.GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezeRotation;
 			// The rock is reparented once per latch and not on every frame.
 			if (parented==false){
 				parented=true;

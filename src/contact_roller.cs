@@ -7,15 +7,17 @@ public class contact_roller : MonoBehaviour
 {
 	
 	public GameObject replacement ;
+	bool scored ;
 	
 	
 	/// <summary>
-	/// On player contact, score is added and sounds are silenced at once. After 1 second the object
+	/// On the first player contact, score is added and sounds are silenced at once. After 1 second the object
 	/// is replaced.
 	/// </summary>
 	public IEnumerator OnTriggerEnter (Collider collision)
 	{
-		if (collision.tag == "Player") {
+		if (collision.tag == "Player" && scored == false) {
+			scored = true;
 			
 			Scorer scoreManager = GameObject.Find ("bar").GetComponent ("Scorer") as Scorer;
 			

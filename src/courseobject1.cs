@@ -5,16 +5,18 @@ using System.Collections;
 public class courseobject1 : MonoBehaviour
 {
 		public GameObject replacement ;
+		bool scored ;
 
 
 
 		/// <summary>
-		/// On player contact, score is added and sounds are silenced at once. After 5 seconds the
+		/// On the first player contact, score is added and sounds are silenced at once. After 5 seconds the
 		/// object is replaced.
 		/// </summary>
 		public IEnumerator OnTriggerEnter (Collider collision)
 		{
-		if (collision.tag == "Player") {
+		if (collision.tag == "Player" && scored == false) {
+			scored = true;
 			
 						Scorer scoreManager = GameObject.Find ("bar").GetComponent ("Scorer") as Scorer;
 

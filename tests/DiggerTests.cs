@@ -44,8 +44,12 @@ public class DiggerTests {
 
 	[Fact]
 	public void OutsideTheAreaNothingMovesAndWithNoInputTheTileSpringsBack() {
+		// A tilt past 20 degrees is held at 20; a backward tilt is left.
+		digger.Tractor.transform.Rotate(30, 0, -10);
 		Drag(200, 200, 100);
 		Host.Step();
+		Assert.Equal(20, digger.Tractor.transform.eulerAngles.x, 2);
+		Assert.Equal(350, digger.Tractor.transform.eulerAngles.z, 2);
 		Assert.Equal(0.72f, digger.tension, 3);
 		Assert.Equal(0, digger.Tractor.transform.position.x);
 		Drag(960, 200, 130);

@@ -57,7 +57,7 @@ public class RockTests {
 		collection.gameObject.SendMessage("OnTriggerStay", scoop);
 		Host.Step();
 		var body = rock.GetComponent<Rigidbody>();
-		Assert.Equal((false, RigidbodyConstraints.FreezeRotation), (body.useGravity, body.constraints));
+		Assert.Equal((false, RigidbodyConstraints.FreezePosition | RigidbodyConstraints.FreezeRotation), (body.useGravity, body.constraints));
 		Assert.Same(collection.parentpoint, rock.transform.parent);
 		rock.transform.parent = null;
 		collection.gameObject.SendMessage("OnTriggerStay", scoop);

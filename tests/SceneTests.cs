@@ -23,11 +23,14 @@ public class SceneTests {
 
 		player.gameObject.tag = "Player";
 		hit.gameObject.SendMessage("OnTriggerEnter", player);
+		hit.gameObject.SendMessage("OnTriggerEnter", player);
 		Assert.Equal((1, false), (scorer.score, music.enabled));
 		Host.Run(wait - 0.1f);
 		Assert.True(hit != null);
 		Host.Run(0.2f);
 		Assert.True(hit == null);
+		Assert.Equal(1, scorer.score);
+		Assert.Single(GameObject.FindObjectsOfType<Transform>(), t => t.gameObject.name == "Knocked cone(Clone)");
 		var clone = GameObject.Find("Knocked cone(Clone)").transform;
 		Assert.Equal(new Vector3(5, 0, 2), clone.position);
 		Assert.Equal(30, clone.eulerAngles.y, 3);
@@ -65,7 +68,8 @@ public class SceneTests {
 		child.transform.parent = childParent.transform;
 		Host.Run(0.5f);
 		Assert.Equal(100, spinner.transform.eulerAngles.y, 2);
-		Assert.Equal((90f, 0f), (restricted.transform.rotation.y, restricted.transform.rotation.z));
+		var held = restricted.transform.eulerAngles;
+		Assert.Equal(new[] { 20f, 90f, 0f }, new[] { held.x, held.y, held.z }, (a, b) => Math.Abs(a - b) < 0.01f);
 		Assert.True(mainOnly == null);
 
 		Application.LoadLevel(3);

@@ -28,7 +28,10 @@ namespace UnityEngine {
 			set { localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
+		public Vector3 eulerAngles {
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
+		}
 
 		public Vector3 localEulerAngles {
 			get { return localRotation.eulerAngles; }
