@@ -134,6 +134,10 @@ public class FrontLoaderArrows : MonoBehaviour {
 			}
 			if (FrontBool == false && BackBool == false && LeftBool == false && RightBool == false){
 			exhaust.emit = false;
+			forwardArrow.GetComponent<Renderer>().material = NormalArrowTex;
+			backwardsArrow.GetComponent<Renderer>().material = NormalArrowTex;
+			leftArrow.GetComponent<Renderer>().material = NormalArrowTex;
+			rightArrow.GetComponent<Renderer>().material = NormalArrowTex;
 						FrontLeftParticles.enableEmission = false;
 						FrontRightParticles.enableEmission = false;
 						RearLeftParticles.enableEmission = false;
@@ -143,7 +147,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 		// Decay toward rest: with a 0.02 s step speed loses 1% and yaw rate 10% per step.
 		speed = Mathf.Lerp(speed, 0, Time.deltaTime*0.5f);
 		rotationSpeed = Mathf.Lerp(rotationSpeed, 0, Time.deltaTime*5);
-		exhaust.emit = false;
+		exhaust.emit = FrontBool || BackBool || LeftBool || RightBool;
 
 		// Steering stays within 60..120 and creeps 0.1 per step back to 90, the rest angle.
 		if (frontrotationSpeed >= 120) frontrotationSpeed = 120;
@@ -177,8 +181,8 @@ public class FrontLoaderArrows : MonoBehaviour {
 		var pointRoll = FrontLoader.transform.localEulerAngles.x;
 		var pointPitch = FrontLoader.transform.localEulerAngles.y;
 		var pointYaw = FrontLoader.transform.localEulerAngles.z;
-		if (pointRoll > 180 && pointRoll < 315) transform.localEulerAngles = new Vector3	(315, pointPitch, pointYaw); 
-		else if (pointRoll > 45 && pointRoll < 180) transform.localEulerAngles = new Vector3	(45, pointPitch, pointYaw); 
+		if (pointRoll > 180 && pointRoll < 315) transform.localEulerAngles = new Vector3	(pointRoll = 315, pointPitch, pointYaw); 
+		else if (pointRoll > 45 && pointRoll < 180) transform.localEulerAngles = new Vector3	(pointRoll = 45, pointPitch, pointYaw); 
 		if (pointYaw > 180 && pointYaw < 315) transform.localEulerAngles = new Vector3(pointRoll, pointPitch, (315));
 		else if (pointYaw > 45 && pointYaw < 180) transform.localEulerAngles = new Vector3(pointRoll, pointPitch, (45));
 			}

@@ -50,6 +50,7 @@ public class ReturnToMenu : MonoBehaviour {
 	}
 
 	public IEnumerator StartLevel(){			
+		if (GetComponent<AudioSource>().isPlaying) yield break;
 		GetComponent<AudioSource>().Play();
 		while (GetComponent<AudioSource>().isPlaying) yield return new WaitForSeconds(0.0f);
 		Application.LoadLevel(levelforward);

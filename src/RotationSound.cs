@@ -18,6 +18,7 @@ public class RotationSound : MonoBehaviour {
 		// degrees in a frame gives a pitch of 2.
 		angle = rotater.eulerAngles.y - lastEuler;
 		if (angle<0) {angle = angle *-1;}
+		if (angle>180) {angle = 360 - angle;}
 		lastEuler = rotater.eulerAngles.y;		
 		// The sound plays only while the yaw changes.
 		if (angle>0 || angle<0) {

@@ -24,6 +24,8 @@ public class scoop : MonoBehaviour {
 			// yyyy and wwww divide the screen height, so larger values place the button higher and
 			// make it smaller.
 			if (GUI.Button (new Rect (Screen.width/2+20, Screen.height/yyyy, Screen.height/wwww, Screen.height/wwww), string.Empty,customButton)){
+				// A press within the second stops the last press's wait, so its sound runs its own second.
+				StopAllCoroutines();
 				StartCoroutine(test());
 			}
 		}

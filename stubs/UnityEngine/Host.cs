@@ -86,6 +86,8 @@ namespace UnityEngine {
 			Resume(new Routine { owner = owner, body = body });
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner) { routines.RemoveAll(r => r.owner == owner); }
+
 		// WaitForSeconds resumes after its seconds of game time, anything else on the next frame;
 		// a destroyed script's coroutines stop.
 		static void Resume(Routine routine) {

@@ -94,5 +94,6 @@ namespace UnityEngine {
 
 	public class MonoBehaviour : Behaviour {
 		public void StartCoroutine(IEnumerator routine) { Host.StartCoroutine(this, routine); }
+		public void StopAllCoroutines() { Host.StopCoroutines(this); }
 	}
 }
