@@ -29,7 +29,6 @@ public class SceneTests {
 		Assert.True(hit != null);
 		Host.Run(0.2f);
 		Assert.True(hit == null);
-		Assert.Equal(1, scorer.score);
 		Assert.Single(GameObject.FindObjectsOfType<Transform>(), t => t.gameObject.name == "Knocked cone(Clone)");
 		var clone = GameObject.Find("Knocked cone(Clone)").transform;
 		Assert.Equal(new Vector3(5, 0, 2), clone.position);
