@@ -15,8 +15,7 @@ public class CompletionChecker_Grader_2 : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool a = true;
-		if (Complete == a) {
+		if (Complete) {
 			// The button only serves as a message panel covering the centre half of the screen.
 			GUI.Button (new Rect (Screen.width / 4, Screen.height / 4, Screen.width / 2, Screen.height / 2), TextString, Message);
 		}

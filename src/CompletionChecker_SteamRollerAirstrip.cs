@@ -38,8 +38,7 @@ public class CompletionChecker_SteamRollerAirstrip : MonoBehaviour
 	}
 	
 	public void OnGUI() {
-		bool a = true;
-		if (Occupied == a) {
+		if (Occupied) {
 			GUI.Button (new Rect (Screen.width / 4, Screen.height / 4, Screen.width / 2, Screen.height / 2), TextString, Message);
 		}
 	}

@@ -28,7 +28,6 @@ public class CountRocks : MonoBehaviour {
 
 	public void RemoveRocks (){
 		// Only every second call removes an element; the call between only clears Doubler.
-		var ToggleBool = true;
 		if (RockArray.length > 0){
 		//CHECKS IF ALREADY RAN.
 			if (!Doubler){
@@ -38,7 +37,7 @@ public class CountRocks : MonoBehaviour {
 					RockArray.RemoveAt (0);
 			}
 			//IF USED - SET TO UNUSED.
-			else if (Doubler == ToggleBool){ Doubler = false; }
+			else if (Doubler){ Doubler = false; }
 		}
 		//FINISHED, PUT FLAG FOR COMPLETION.
 		if( NumberOfRocks == 1 ) { 
@@ -51,9 +50,8 @@ public class CountRocks : MonoBehaviour {
 
 	public void Update() {
 
-		var ToggleBool = true;
 		NumberOfRocks = RockArray.length / 2;
-		if (RocksEnabled == ToggleBool && NumberOfRocks == 0) {
+		if (RocksEnabled && NumberOfRocks == 0) {
 			RocksEnabled = false;
 	}
 	}

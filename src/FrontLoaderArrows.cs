@@ -53,7 +53,6 @@ public class FrontLoaderArrows : MonoBehaviour {
 
 
 	public void FixedUpdate () {
-		var ToggleBool = true;
 		// Inside ±0.01 the loader counts as stopped: position is frozen and speed snapped to 0.
 		if (speed >= 0.01f || speed <= -0.01f)
 						GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
@@ -62,7 +61,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 			speed = 0;
 				}
 
-			if (FrontBool == ToggleBool) {
+			if (FrontBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 				forwardArrow.GetComponent<Renderer>().material = PressedArrowTex;
 			exhaust.emit = true;
@@ -80,7 +79,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 				speed = 2.5f;
 				}
 				}
-			if (BackBool == ToggleBool) {
+			if (BackBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 				backwardsArrow.GetComponent<Renderer>().material = PressedArrowTex;
 			exhaust.emit = true;
@@ -99,7 +98,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 			}
 
 
-			if (LeftBool == ToggleBool) {
+			if (LeftBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 				leftArrow.GetComponent<Renderer>().material = PressedArrowTex;
 						// Turning also drives forward; the steering angle moves 1 degree per step
@@ -116,7 +115,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 						if (rotationSpeed <= -0.5f) rotationSpeed = -0.5f;
 						if (frontrotationSpeed <= 70) frontrotationSpeed = 70;
 		}
-			if (RightBool == ToggleBool) {
+			if (RightBool) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 				rightArrow.GetComponent<Renderer>().material = PressedArrowTex;
 				speed = speed + 0.02f;

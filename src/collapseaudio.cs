@@ -29,7 +29,6 @@ public class collapseaudio : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		bool a = true;
 		// Colliders not tagged Pillars are ignored.
 		if (other.tag == "Pillars")
 
@@ -45,7 +44,7 @@ public class collapseaudio : MonoBehaviour
 			swat1 = false;
 			}
 
-			else if (swat1 == a && swat2 == false)
+			else if (swat1 && swat2 == false)
 			{
 				swat2 = true;	
 			collapseaudio2.GetComponent <AudioSource> ().enabled = true;
@@ -54,7 +53,7 @@ public class collapseaudio : MonoBehaviour
 			swat2 = false;
 			}
 
-			else if (swat2 == a && swat3 == false)
+			else if (swat2 && swat3 == false)
 			{
 					swat3 = true;	
 					collapseaudio3.GetComponent <AudioSource> ().enabled = true;
@@ -62,7 +61,7 @@ public class collapseaudio : MonoBehaviour
 					collapseaudio3.GetComponent <AudioSource> ().enabled = false;
 					swat3 = false;
 			}
-			else if (swat3 == a && swat4 == false) {
+			else if (swat3 && swat4 == false) {
 					swat4 = true;
 
 					collapseaudio4.GetComponent <AudioSource> ().enabled = true;
@@ -71,7 +70,7 @@ public class collapseaudio : MonoBehaviour
 					swat4 = false;
 				}
 
-			else if (swat4 == a && swat5 == false)
+			else if (swat4 && swat5 == false)
 			{
 					swat5 = true;	
 					collapseaudio5.GetComponent <AudioSource> ().enabled = true;
@@ -79,7 +78,7 @@ public class collapseaudio : MonoBehaviour
 					collapseaudio5.GetComponent <AudioSource> ().enabled = false;
 					swat5 = false;
 			}
-			else if (swat5 == a && swat6 == false)
+			else if (swat5 && swat6 == false)
 			{
 					swat6 = true;
 					collapseaudio6.GetComponent <AudioSource> ().enabled = true;
@@ -87,7 +86,7 @@ public class collapseaudio : MonoBehaviour
 					collapseaudio6.GetComponent <AudioSource> ().enabled = false;
 					swat6 = false;
 			}
-			else if (swat6 == a && swat7 == false)
+			else if (swat6 && swat7 == false)
 			{
 				swat7 = true;
 				collapseaudio7.GetComponent <AudioSource> ().enabled = true;
@@ -95,7 +94,7 @@ public class collapseaudio : MonoBehaviour
 				collapseaudio7.GetComponent <AudioSource> ().enabled = false;
 				swat7 = false;
 			}
-			else if (swat7 == a)
+			else if (swat7)
 			{
 				swat8 = true;
 				collapseaudio8.GetComponent <AudioSource> ().enabled = true;
@@ -103,7 +102,7 @@ public class collapseaudio : MonoBehaviour
 				collapseaudio8.GetComponent <AudioSource> ().enabled = false;
 				swat8 = false;
 			}
-			else if (swat8 == a)
+			else if (swat8)
 			{
 				swat1 = true;
 				collapseaudio8.GetComponent <AudioSource> ().enabled = true;
