@@ -69,17 +69,15 @@ public class RedDiggerGUI1 : MonoBehaviour {
 		tyreaudio.GetComponent<AudioSource>().pitch = tension ;//rpm in back tyre
 		// Angles read 0..360: a tilt past 20 degrees is held at 20, one the other way (over 180) is left.
 		if (Tractor.transform.eulerAngles.x>20 && Tractor.transform.eulerAngles.x<180){
-			int x = 20;
-			Vector3 rot=(Tractor.transform.eulerAngles);
-			rot.x=x;
-			(Tractor.transform.eulerAngles)=rot;
+			Vector3 rot=Tractor.transform.eulerAngles;
+			rot.x=20;
+			Tractor.transform.eulerAngles=rot;
 		}
 		
 		if (Tractor.transform.eulerAngles.z>20 && Tractor.transform.eulerAngles.z<180){
-			int z = 20;
-			Vector3 rot=(Tractor.transform.eulerAngles);
-			rot.z=z;
-			(Tractor.transform.eulerAngles)=rot;
+			Vector3 rot=Tractor.transform.eulerAngles;
+			rot.z=20;
+			Tractor.transform.eulerAngles=rot;
 		}		
 		
 		if (!touchpad){	

@@ -3,14 +3,12 @@ using UnityEngine;
 public class RestrictRotation : MonoBehaviour {
 
 	void Update () {
-		int y = 90;//used for when camera swings during travel motion, ensures constant view of machine
 		// The yaw is held at 90 degrees and the roll at 0 every frame; the pitch is kept.
 		Vector3 rot=transform.eulerAngles;
-		rot.y=y;
+		rot.y=90;//used for when camera swings during travel motion, ensures constant view of machine
 		transform.eulerAngles=rot;
-		int z = 0;
 		Vector3 rot2=transform.eulerAngles;
-		rot2.z=z;
+		rot2.z=0;
 		transform.eulerAngles=rot2;
 	}
 }

@@ -18,11 +18,11 @@ public class RockPickup : MonoBehaviour {
 	}
 	
 	public void Release(){
-		foreach (GameObject rocko in RockCollection){
+		foreach (GameObject rock in RockCollection){
 			// Destroyed rocks compare equal to null and are skipped.
-			if (rocko!=null){
-				var rock = rocko.AddComponent<Rigidbody>();
-				rocko.transform.parent=null;
+			if (rock!=null){
+				rock.AddComponent<Rigidbody>();
+				rock.transform.parent=null;
 			}
 		}
 	}

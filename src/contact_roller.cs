@@ -30,11 +30,10 @@ public class contact_roller : MonoBehaviour
 			StartCoroutine (audiokiller.killaudio ());
 			yield return new WaitForSeconds (1);
 			Destroy (this.gameObject);
-			GameObject clone = null;
 			
 			// Destroy only takes effect at frame end, so transform still gives this object's pose
 			// here.
-			clone = GameObject.Instantiate (replacement, transform.position, transform.rotation) as GameObject;
+			GameObject.Instantiate (replacement, transform.position, transform.rotation);
 		}
 	}
 }
