@@ -156,7 +156,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 		if (frontrotationSpeed < 90) frontrotationSpeed = frontrotationSpeed + 0.1f;
 
 
-		driveAudio.GetComponent<AudioSource>().pitch = (speed);
+		driveAudio.GetComponent<AudioSource>().pitch = speed;
 		// Wheels spin 120 degrees per second per unit of speed; at 2.5 the loader moves 7.5
 		// units/s.
 		RearWheels.transform.Rotate (Time.deltaTime * 120 * speed,0,0);
@@ -169,7 +169,7 @@ public class FrontLoaderArrows : MonoBehaviour {
 		                                                      0);
 
 		// Reverse gives negative speed, so pitch is flipped to stay positive.
-		if (speed < 0) driveAudio.GetComponent<AudioSource>().pitch = (speed * -1);
+		if (speed < 0) driveAudio.GetComponent<AudioSource>().pitch = speed * -1;
 
 
 	}
@@ -177,13 +177,13 @@ public class FrontLoaderArrows : MonoBehaviour {
 	public void LateUpdate () {
 
 		// Angles read 0..360, so tilt past 45 either way is held at 45 or 315.
-		var pointRoll = FrontLoader.transform.localEulerAngles.x;
-		var pointPitch = FrontLoader.transform.localEulerAngles.y;
-		var pointYaw = FrontLoader.transform.localEulerAngles.z;
-		if (pointRoll > 180 && pointRoll < 315) transform.localEulerAngles = new Vector3	(pointRoll = 315, pointPitch, pointYaw); 
-		else if (pointRoll > 45 && pointRoll < 180) transform.localEulerAngles = new Vector3	(pointRoll = 45, pointPitch, pointYaw); 
-		if (pointYaw > 180 && pointYaw < 315) transform.localEulerAngles = new Vector3(pointRoll, pointPitch, (315));
-		else if (pointYaw > 45 && pointYaw < 180) transform.localEulerAngles = new Vector3(pointRoll, pointPitch, (45));
+		var pointPitch = FrontLoader.transform.localEulerAngles.x;
+		var pointYaw = FrontLoader.transform.localEulerAngles.y;
+		var pointRoll = FrontLoader.transform.localEulerAngles.z;
+		if (pointPitch > 180 && pointPitch < 315) transform.localEulerAngles = new Vector3	(pointPitch = 315, pointYaw, pointRoll); 
+		else if (pointPitch > 45 && pointPitch < 180) transform.localEulerAngles = new Vector3	(pointPitch = 45, pointYaw, pointRoll); 
+		if (pointRoll > 180 && pointRoll < 315) transform.localEulerAngles = new Vector3(pointPitch, pointYaw, 315);
+		else if (pointRoll > 45 && pointRoll < 180) transform.localEulerAngles = new Vector3(pointPitch, pointYaw, 45);
 			}
 
 
