@@ -61,7 +61,7 @@ public class CountRocks : MonoBehaviour {
 
 	public void OnGUI () {
 	if (RocksEnabled) {
-		var RockText = string.Format(Language.Get("Rocks:") + NumberOfRocks, new object[] {});
+		var RockText = Language.Get("Rocks:") + NumberOfRocks;
 		GUI.Button (new Rect(0, Screen.height / 20, Screen.width, Screen.height / 8), RockText, RockGUI);
 		}
 	//Well Done, road cleared - Victory Text!

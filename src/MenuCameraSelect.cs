@@ -24,21 +24,21 @@ public class MenuCameraSelect : MonoBehaviour
         // The ratio is read once in Start, so a later resolution change keeps the first camera.
         if (!(AS < 1.7f))
         {
-            UnityEngine.Object.Destroy(Camera_1_5);
-            UnityEngine.Object.Destroy(Camera_1_3);
+            Destroy(Camera_1_5);
+            Destroy(Camera_1_3);
         }
         else
         {
             if ((!(AS >= 1.7f)) && (!(AS <= 1.3f)))
             {
-                UnityEngine.Object.Destroy(Camera_1_7);
-                UnityEngine.Object.Destroy(Camera_1_3);
+                Destroy(Camera_1_7);
+                Destroy(Camera_1_3);
             }
         }
         if (!(AS > 1.3f))
         {
-            UnityEngine.Object.Destroy(Camera_1_5);
-            UnityEngine.Object.Destroy(Camera_1_7);
+            Destroy(Camera_1_5);
+            Destroy(Camera_1_7);
         }
     }
     public virtual void Main()

@@ -13,9 +13,9 @@ public class courseobject1 : MonoBehaviour
 		/// On the first player contact, score is added and sounds are silenced at once. After 5 seconds the
 		/// object is replaced.
 		/// </summary>
-		public IEnumerator OnTriggerEnter (Collider collision)
+		public IEnumerator OnTriggerEnter (Collider other)
 		{
-		if (collision.tag == "Player" && scored == false) {
+		if (other.tag == "Player" && scored == false) {
 			scored = true;
 			
 						Scorer scoreManager = GameObject.Find ("bar").GetComponent ("Scorer") as Scorer;

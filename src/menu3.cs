@@ -142,7 +142,7 @@ public class menu3 : MonoBehaviour
         }
         else
         //back
-        if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / this.mmm, Screen.height / 2 - Screen.height / this.nnn, Screen.width / this.lll, Screen.width / this.ooo), string.Empty, customButton_back))
+        if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / mmm, Screen.height / 2 - Screen.height / nnn, Screen.width / lll, Screen.width / ooo), string.Empty, customButton_back))
         {
             // The back button is never gated by progress.
             GetComponent<AudioSource>().PlayOneShot(mySound);
