@@ -146,7 +146,6 @@ public class FrontLoaderArrows : MonoBehaviour {
 		// Decay toward rest: with a 0.02 s step speed loses 1% and yaw rate 10% per step.
 		speed = Mathf.Lerp(speed, 0, Time.deltaTime*0.5f);
 		rotationSpeed = Mathf.Lerp(rotationSpeed, 0, Time.deltaTime*5);
-		exhaust.emit = FrontBool || BackBool || LeftBool || RightBool;
 
 		// Steering stays within 60..120 and creeps 0.1 per step back to 90, the rest angle.
 		if (frontrotationSpeed >= 120) frontrotationSpeed = 120;
